@@ -114,7 +114,7 @@ public class playerControls : MonoBehaviour
 		player.SetBool("ReleaseDown", true);		
 		}
 		
-		else{
+		{
 		// Velocity is a struct copy, so each axis is changed on a local and written back.
 		Vector2 velocity = rigidbody2D.velocity;
 		velocity.x = 0;

@@ -108,7 +108,7 @@ public class playerControls1 : MonoBehaviour
 		player.SetBool("DownKeyUp", true);		
 		}
 		//code to fix velocity bug
-		else{
+		{
 		// Velocity is a struct copy, so it must be assigned back.
 		Vector2 velocity = rigidbody2D.velocity;
 		velocity.x = 0;

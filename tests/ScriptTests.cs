@@ -79,15 +79,15 @@ public class ScriptTests
 	[Theory]
 	[InlineData(typeof(playerControls))]
 	[InlineData(typeof(playerControls1))]
-	public void VelocityStopsOnlyWhenTheDownKeyIsNeitherHeldNorJustReleased (Type script)
+	public void VelocityStopsEveryFrameWhetherTheDownKeyIsHeldJustReleasedOrUntouched (Type script)
 	{
 		dynamic player = Load(script);
 		Rigidbody2D body = player.rigidbody2D;
-		body.velocity = new Vector2 { x = 3, y = 4 };
-		Frame(player, KeyCode.DownArrow);
-		Frame(player);
-		Assert.Equal((3f, 4f), (body.velocity.x, body.velocity.y));
-		Frame(player);
-		Assert.Equal((0f, 0f), (body.velocity.x, body.velocity.y));
+		foreach (KeyCode[] keys in new[] { new[] { KeyCode.DownArrow }, new KeyCode[0], new KeyCode[0] })
+		{
+			body.velocity = new Vector2 { x = 3, y = 4 };
+			Frame(player, keys);
+			Assert.Equal((0f, 0f), (body.velocity.x, body.velocity.y));
+		}
 	}
 }
