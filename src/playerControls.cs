@@ -59,10 +59,8 @@ public class playerControls : MonoBehaviour
 	/// </summary>
 	public void Update ()
 	{
-		bool trueVal = true;
-		
 		//move character left
-		if(Input.GetKey(moveLeft) == trueVal)
+		if(Input.GetKey(moveLeft))
 		{
 		// Units per second times frame time keeps speed frame-rate independent, e.g. speed 2 at
 		// 0.02s moves 0.04 units.

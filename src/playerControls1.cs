@@ -55,8 +55,7 @@ public class playerControls1 : MonoBehaviour
 	public void Update ()
 	{
 		//move character left
-		bool trueBool = true;
-		if(Input.GetKey(moveLeft) == trueBool)
+		if(Input.GetKey(moveLeft))
 		{
 		// Movement scales by frame time, e.g. speed 2 at 0.02s moves 0.04 units per frame.
 		gameObject.transform.position = gameObject.transform.position + Vector3.left * Time.deltaTime * speed;//converting kps into meters
