@@ -113,13 +113,11 @@ public class playerControls : MonoBehaviour
 		}
 		
 		{
-		// Velocity is a struct copy, so each axis is changed on a local and written back.
+		// Velocity is a struct copy, so it is changed on a local and written back.
 		Vector2 velocity = rigidbody2D.velocity;
 		velocity.x = 0;
+		velocity.y = 0;
 		rigidbody2D.velocity = velocity;
-		Vector2 velocity1 = rigidbody2D.velocity;
-		velocity1.y = 0;
-		rigidbody2D.velocity = velocity1;
 		}
 	}
 }

@@ -111,10 +111,8 @@ public class playerControls1 : MonoBehaviour
 		// Velocity is a struct copy, so it must be assigned back.
 		Vector2 velocity = rigidbody2D.velocity;
 		velocity.x = 0;
+		velocity.y = 0;
 		rigidbody2D.velocity = velocity;
-		Vector2 velocity1 = rigidbody2D.velocity;
-		velocity1.y = 0;
-		rigidbody2D.velocity = velocity1;
 		}
 	}
 }
